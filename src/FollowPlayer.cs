@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class FollowPlayer : MonoBehaviour {
+
+    public GameObject player;
+    private Vector3 offset;
+    private Vector3 offset2;
+    // Use this for initialization
+    void Start ()
+    {
+        offset = transform.position - player.transform.position;
+    }
+
+    void LateUpdate()
+    {
+        transform.position = player.transform.position + offset;
+    }
+}

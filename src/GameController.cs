@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour{
+
+    public int CurrentLevel = 1;
+
+    private static GameController _instance = null;
+    public static GameController Instance
+    {
+        get
+        {
+            return _instance;
+        }
+    }
+    void Awake()
+    {
+        if (_instance!=null && _instance!=this)
+        {
+            Destroy(gameObject);
+            return;
+        }
+        _instance = this;
+        DontDestroyOnLoad(gameObject);
+    }
+    int UnlockLevels {
+		get;
+		set;
+	}
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+    // Update is called once per frame
+    void Update () {
+	
+	}
+
+
+
+
+
+
+
+
+
+
+
+
+	public int getUnlockedLevels(){
+		string unlocked = PlayerPrefs.GetString ("GameLevels",1.ToString());
+		UnlockLevels = int.Parse (unlocked);
+
+        return UnlockLevels;
+	}
+
+	public void Unlock_Levels(){
+		if (CurrentLevel <= getUnlockedLevels ()) {
+			if(getUnlockedLevels()==10){
+                CurrentLevel = 1;// Last Level so go back to first level
+			}
+			else{
+				CurrentLevel++;
+				Debug.Log("Level"+CurrentLevel);
+				PlayerPrefs.SetString ("GameLevels", CurrentLevel.ToString());
+			}
+
+		}
+	}
+}
