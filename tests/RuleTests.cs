@@ -1,0 +1,26 @@
+using UnityEngine;
+using Xunit;
+using static Play;
+
+// The rules that the jobs rest on.
+public class RuleTests
+{
+	[Fact]
+	public void SavedProgressUnlocksTheNextLevelAndGoesBackToOneAfterTen()
+	{
+		ToMenu();
+		GameController game = GameController.Instance;
+		Assert.Equal(1, game.getUnlockedLevels());
+		game.Unlock_Levels();
+		Assert.Equal(2, game.CurrentLevel);
+		Assert.Equal("2", PlayerPrefs.GetString("GameLevels"));
+		game.CurrentLevel = 5;
+		game.Unlock_Levels();
+		Assert.Equal(5, game.CurrentLevel);
+		PlayerPrefs.SetString("GameLevels", "10");
+		game.CurrentLevel = 10;
+		game.Unlock_Levels();
+		Assert.Equal(1, game.CurrentLevel);
+		Assert.Equal(10, game.getUnlockedLevels());
+	}
+}
