@@ -27,6 +27,7 @@ public class GamePlaySceneBackHandler : MonoBehaviour {
 			Debug.Log("GamePlay Back");
 
 			AdInitializer.ShowRandomIntertetial();
+			Time.timeScale = 1;
 			Application.LoadLevel(BackSceneName);
 			Debug.Log("GamePlay Back 2");
 		}

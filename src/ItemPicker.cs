@@ -45,8 +45,8 @@ public class ItemPicker : MonoBehaviour {
 	public void ActiveItem (int id) 
 	{
 		PickupAnim.SetActive(true);
-		// The int overload excludes the upper bound, so this gives 1 to 4.
-		int number = Random.Range(1,5);
+		// The int overload excludes the upper bound, so this gives 1 to 5.
+		int number = Random.Range(1,6);
 		// StartTaskTimer reads "Paint" later to pick the light and car colour.
 		PlayerPrefs.SetInt("itemID",id);
 		PlayerPrefs.SetInt("Paint",number);

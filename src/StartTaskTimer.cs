@@ -92,7 +92,7 @@ public class StartTaskTimer : MonoBehaviour {
 
 		if(PlayerPrefs.GetString("task","P") == "P")
 		{
-			// ItemPicker.ActiveItem set this to between 1 and 4.
+			// ItemPicker.ActiveItem set this to between 1 and 5.
 			numb = PlayerPrefs.GetInt("Paint");
 			PaintLight.SetActive(true);
 			if (numb == 1) 

@@ -305,6 +305,19 @@ public class JobTests
 	}
 
 	[Fact]
+	public void EscapeFromAPausedGameGoesBackWithTimeRunningSoALevelLoads()
+	{
+		ToLevel(1);
+		Do("call InGameUIClicks.PauseUI");
+		Clear();
+		Do("key Escape");
+		Assert.Equal("MainMenu", Engine.ActiveScene);
+		Assert.Single(Ads());
+		Do("call LevelSelection.LevelSelect 1", "wait 5.5");
+		Assert.Equal("Game", Engine.ActiveScene);
+	}
+
+	[Fact]
 	public void AdsTestSceneOpensAndReturnsThroughTheInGameLoadingScene()
 	{
 		ToMenu();

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -22,5 +24,18 @@ public class RuleTests
 		game.Unlock_Levels();
 		Assert.Equal(1, game.CurrentLevel);
 		Assert.Equal(10, game.getUnlockedLevels());
+	}
+
+	[Fact]
+	public void PaintTakesEveryOneOfTheFiveColours()
+	{
+		ToLevel(1);
+		HashSet<int> colours = new HashSet<int>();
+		for (int i = 0; i < 100; i++)
+		{
+			Do("call ItemPicker.ActiveItem 1");
+			colours.Add(PlayerPrefs.GetInt("Paint"));
+		}
+		Assert.Equal(new[] { 1, 2, 3, 4, 5 }, colours.OrderBy(c => c));
 	}
 }
