@@ -131,9 +131,9 @@ namespace UnityEngine
         {
             if (!a.activeInHierarchy || !b.activeInHierarchy) return;
             string message = enter ? "OnTriggerEnter" : "OnTriggerExit";
-            foreach (var (to, other) in new[] { (a, b), (b, a) })
+            foreach (var (to, other) in new[] { (a, b.GetComponent<Collider>()), (b, a.GetComponent<Collider>()) })
                 foreach (MonoBehaviour m in to.components.OfType<MonoBehaviour>().ToList())
-                    if (!m.destroyed && other.GetComponent<Collider>() != null) Send(m, message, other.GetComponent<Collider>());
+                    if (!m.destroyed && other != null) Send(m, message, other);
         }
 
         static bool Ready(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
