@@ -207,7 +207,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void TheMarkerAsksForATheRightToolAndStartsTheRepairWithIt()
+	public void TheMarkerAsksForTheRightToolAndStartsTheRepairWithIt()
 	{
 		ToLevel(1);
 		Do("enter Player Marker");

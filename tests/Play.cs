@@ -46,7 +46,7 @@ static class Play
 	}
 
 	public static GameObject Find(string name) { return Engine.Find(name); }
-	public static bool Shown(string name) { return Engine.Find(name) != null && Engine.Find(name).activeInHierarchy; }
+	public static bool Shown(string name) { GameObject o = Engine.Find(name); return o != null && o.activeInHierarchy; }
 	public static T Get<T>(string name) { return Engine.Find(name).GetComponent<T>(); }
 
 	// What was printed since the last Clear.
