@@ -33,7 +33,8 @@ public class AdInitializer : MonoBehaviour
         // Add Event Handlers
         interstitial.AdClosed += (sender, args) => { interstitial.Destroy(); }; // Close interstitial add
         interstitial.AdLoaded += (sender, args) => { interstitial.Show(); }; // Show interstitial when loaded
-        interstitial.AdFailedToLoad += (sender, args) => { ShowChartboost(); };
+        // With no Chartboost or Unity Ads ad, stop here: ShowUnityAds would ask AdMob again without end.
+        interstitial.AdFailedToLoad += (sender, args) => { if (Chartboost.hasInterstitial(CBLocation.Default) || Advertisement.isReady()) ShowChartboost(); else Chartboost.cacheInterstitial(CBLocation.Default); };
 
 
 
@@ -99,6 +100,11 @@ public class AdInitializer : MonoBehaviour
 				Debug.Log ("Error Initializing Ads");
 			}
         }
+    }
+    void OnDestroy()
+    {
+        Chartboost.didDismissInterstitial -= CacheChartboost;
+        Chartboost.didClickInterstitial -= CacheChartboost;
     }
     public static void ShowCBMoreApps()
     {

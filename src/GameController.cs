@@ -56,13 +56,14 @@ public class GameController : MonoBehaviour{
 
 	public void Unlock_Levels(){
 		if (CurrentLevel <= getUnlockedLevels ()) {
-			if(getUnlockedLevels()==10){
+			if(CurrentLevel==10){
                 CurrentLevel = 1;// Last Level so go back to first level
 			}
 			else{
 				CurrentLevel++;
 				Debug.Log("Level"+CurrentLevel);
-				PlayerPrefs.SetString ("GameLevels", CurrentLevel.ToString());
+				if (CurrentLevel > getUnlockedLevels ())
+					PlayerPrefs.SetString ("GameLevels", CurrentLevel.ToString());
 			}
 
 		}

@@ -62,7 +62,7 @@ public class ItemPicker : MonoBehaviour {
 				// Until an item is picked it is null, so that comparison fails.
 				name = items[id].gameObject.name.ToString();
 				if(name.Contains("Engine")){
-					engine.transform.localRotation = new Quaternion(-50,0,0,0);
+					engine.transform.localRotation = Quaternion.Euler(-50,0,0);
 
 				}
 			}

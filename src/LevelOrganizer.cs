@@ -74,7 +74,7 @@ public class LevelOrganizer : MonoBehaviour {
 		ingameClicks.checks[0].SetActive(true);
 		
 		ingameClicks.TaskStatus.SetActive(true);
-		ingameClicks.TaskStatus.SetActive(false);
+		StartCoroutine("waitMehtod");
 		startTaskTimer.number = 0;
 		startTaskTimer.TaskSlider.fillAmount = 0;
 		taskWorkingPanel.SetActive(false);
@@ -114,6 +114,7 @@ public class LevelOrganizer : MonoBehaviour {
 	{
 		
 		yield return new WaitForSeconds(0.5f);
+		ingameClicks.TaskStatus.SetActive(false);
 		StopAllCoroutines();
 	}
 }

@@ -86,6 +86,10 @@ public class JobTests
 		Clear();
 		Do("call AdInitializer.ShowChartboost");
 		Assert.Equal(new[] { AdMob }, Ads());
+		InterstitialAd.NoFill = true;
+		Clear();
+		Do("call AdInitializer.ShowChartboost");
+		Assert.Empty(Ads());
 	}
 
 	[Fact]
@@ -198,6 +202,7 @@ public class JobTests
 		ToLevel(1);
 		Do("call ItemPicker.ActiveItem 2");
 		Assert.Equal(new[] { "Engine" }, Find("Player").GetComponent<ItemPicker>().items.Where(i => i.activeSelf).Select(i => i.name));
+		Assert.Equal(310f, Find("EngineHood").transform.localRotation.eulerAngles.x, 1);
 		Assert.Equal("Pickup", Get<Animator>("Player").runtimeAnimatorController.name);
 		Do("call ItemPicker.OnActiveItemExit", "wait 0.3");
 		Assert.True(Shown("PickupAnim"));

@@ -24,6 +24,10 @@ public class RuleTests
 		game.Unlock_Levels();
 		Assert.Equal(1, game.CurrentLevel);
 		Assert.Equal(10, game.getUnlockedLevels());
+		game.CurrentLevel = 3;
+		game.Unlock_Levels();
+		Assert.Equal(4, game.CurrentLevel);
+		Assert.Equal(10, game.getUnlockedLevels());
 	}
 
 	[Fact]
