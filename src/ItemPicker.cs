@@ -13,8 +13,8 @@ public class ItemPicker : MonoBehaviour {
 	public GameObject[] items;
 	public GameObject dummy;
 
-	string name;
-	string lvelTaskName;
+	string itemName;
+	string levelTaskName;
 	LevelOrganizer lvlOrganizer;
 	public GameObject taskMsgPanel;
 	public Text Msgtext;
@@ -60,8 +60,8 @@ public class ItemPicker : MonoBehaviour {
 				print ("item" + id);
 				// This name is compared exactly with the current task string in OnTriggerEnter.
 				// Until an item is picked it is null, so that comparison fails.
-				name = items[id].gameObject.name.ToString();
-				if(name.Contains("Engine")){
+				itemName = items[id].name;
+				if(itemName.Contains("Engine")){
 					engine.transform.localRotation = Quaternion.Euler(-50,0,0);
 
 				}
@@ -92,7 +92,7 @@ public class ItemPicker : MonoBehaviour {
 		{
 			print ("dummy");
 			// Precondition: taskcompNO must be below LevelTasks.Length, or this index throws.
-			lvelTaskName = lvlOrganizer.LevelTasks[lvlOrganizer.taskcompNO].ToString();
+			levelTaskName = lvlOrganizer.LevelTasks[lvlOrganizer.taskcompNO];
 				// Each item overwrites the panel state, so the last entry in items decides what is
 				// finally shown.
 				for(int i=0; i<items.Length; i++)
@@ -110,14 +110,14 @@ public class ItemPicker : MonoBehaviour {
 					}
 				}
 
-			if (name == lvelTaskName) 
+			if (itemName == levelTaskName) 
 			{
 					taskMsgPanel.SetActive(false);
 					JoyeStick.GetComponent<Image>().enabled = false;
 					GetComponent<Rigidbody>().isKinematic = true;
 					// These are separate ifs, not else-ifs. A name holding two keywords turns on
 					// both cameras, and the later "task" value wins.
-					if (name.Contains("Wheel")) 
+					if (itemName.Contains("Wheel")) 
 					{
 						Cameras[2].SetActive(true);
 						SecondPlayer.SetActive(true);
@@ -126,7 +126,7 @@ public class ItemPicker : MonoBehaviour {
 						PlayerPrefs.SetString("task","W");
 					}
 
-					if (name.Contains("Light")) 
+					if (itemName.Contains("Light")) 
 					{
 						Cameras[4].SetActive(true);
 						SecondPlayer.SetActive(true);
@@ -134,14 +134,14 @@ public class ItemPicker : MonoBehaviour {
 
 					}
 
-					if (name.Contains("Paint")) 
+					if (itemName.Contains("Paint")) 
 					{
 						Cameras[3].SetActive(true);
 						SecondPlayer.SetActive(true);
 						PlayerPrefs.SetString("task","P");
 					}
 
-					if (name.Contains("Sticker")) 
+					if (itemName.Contains("Sticker")) 
 					{
 						Cameras[1].SetActive(true);
 						SecondPlayer.SetActive(true);
@@ -151,7 +151,7 @@ public class ItemPicker : MonoBehaviour {
 
 					}
 
-					if (name.Contains("Hammer")) 
+					if (itemName.Contains("Hammer")) 
 					{
 						Cameras[2].SetActive(true);
 						SecondPlayer.SetActive(true);
@@ -159,7 +159,7 @@ public class ItemPicker : MonoBehaviour {
 
 					}
 
-					if (name.Contains("Engine")) 
+					if (itemName.Contains("Engine")) 
 					{
 						Cameras[0].SetActive(true);
 						SecondPlayer.SetActive(true);

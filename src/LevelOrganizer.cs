@@ -32,7 +32,7 @@ public class LevelOrganizer : MonoBehaviour {
 		dummyPos = FindObjectOfType<SetPlayerPosition>();
 		gcManager = FindObjectOfType<GameSceneManager>();
 		startTaskTimer = FindObjectOfType<StartTaskTimer>();
-		objective.text = LevelObjective.ToString();
+		objective.text = LevelObjective;
 		SetTaskPanel();
 		SetDummyPosWithTask(0);
 	}
@@ -49,8 +49,8 @@ public class LevelOrganizer : MonoBehaviour {
 	{
 		for(int i=0; i< taskList.Length; i++)
 		{
-			taskList[i].gameObject.SetActive(true);
-			taskList[i].gameObject.GetComponent<Text>().text = LevelTasks[i].ToString();
+			taskList[i].SetActive(true);
+			taskList[i].GetComponent<Text>().text = LevelTasks[i];
 		}
 	}
 
@@ -104,7 +104,7 @@ public class LevelOrganizer : MonoBehaviour {
 	public void SetDummyPosWithTask(int id)
 	{
 		dummy.SetActive(true);
-		dummyPos.SetDummyPostion(LevelTasks[id].ToString());
+		dummyPos.SetDummyPostion(LevelTasks[id]);
 		Secondplayer.transform.position = dummy.transform.position;
 		Secondplayer.transform.rotation = dummy.transform.rotation;
 		Secondplayer.SetActive(false);

@@ -14,11 +14,11 @@ public class LevelSelection : MonoBehaviour {
 			// exceed either array.
 			for (int i =0; i< ALlLevels.Length; i++) {
 				ALlLevels[i].GetComponent<Button>().interactable = false;
-				LevelLock[i].gameObject.SetActive(true);
+				LevelLock[i].SetActive(true);
 			}
 			for(int i =0;i<GameController.Instance.getUnlockedLevels();i++){
 				ALlLevels[i].GetComponent<Button>().interactable = true;
-				LevelLock[i].gameObject.SetActive(false);
+				LevelLock[i].SetActive(false);
 			}
 	}
 	
