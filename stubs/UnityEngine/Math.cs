@@ -65,6 +65,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float Deg2Rad = (float)(Math.PI / 180);
         public static float Asin(float f) { return (float)Math.Asin(f); }
         public static float Clamp(float value, float min, float max) { return Math.Clamp(value, min, max); }
     }
