@@ -4,7 +4,6 @@ public class FollowPlayer : MonoBehaviour {
 
     public GameObject player;
     private Vector3 offset;
-    private Vector3 offset2;
     // Use this for initialization
     void Start ()
     {

@@ -22,10 +22,6 @@ public class GameController : MonoBehaviour{
         _instance = this;
         DontDestroyOnLoad(gameObject);
     }
-    int UnlockLevels {
-		get;
-		set;
-	}
 	// Use this for initialization
 	void Start () {
 
@@ -48,10 +44,7 @@ public class GameController : MonoBehaviour{
 
 
 	public int getUnlockedLevels(){
-		string unlocked = PlayerPrefs.GetString ("GameLevels",1.ToString());
-		UnlockLevels = int.Parse (unlocked);
-
-        return UnlockLevels;
+		return int.Parse (PlayerPrefs.GetString ("GameLevels","1"));
 	}
 
 	public void Unlock_Levels(){

@@ -20,7 +20,7 @@ public class StartTaskTimer : MonoBehaviour {
 	public GameObject PaintLight;
 	public GameObject Plate;
 	public Material m1;
-	int numb;
+	int paintNumber;
 	public bool isplay = true;
 	public float number;
 	// Use this for initialization
@@ -93,27 +93,27 @@ public class StartTaskTimer : MonoBehaviour {
 		if(PlayerPrefs.GetString("task","P") == "P")
 		{
 			// ItemPicker.ActiveItem set this to between 1 and 5.
-			numb = PlayerPrefs.GetInt("Paint");
+			paintNumber = PlayerPrefs.GetInt("Paint");
 			PaintLight.SetActive(true);
-			if (numb == 1) 
+			if (paintNumber == 1) 
 			{
 				PaintLight.GetComponent<Light>().color = Color.gray;
 			}
 
-			if (numb == 2) 
+			if (paintNumber == 2) 
 			{
 				PaintLight.GetComponent<Light>().color = Color.blue;
 			}
-			if (numb == 3) 
+			if (paintNumber == 3) 
 			{
 				PaintLight.GetComponent<Light>().color = Color.green;
 			}
-			if (numb == 4) 
+			if (paintNumber == 4) 
 			{
 				PaintLight.GetComponent<Light>().color = Color.red;
 			}
 
-			if (numb == 5) 
+			if (paintNumber == 5) 
 			{
 				PaintLight.GetComponent<Light>().color = Color.cyan;
 			}
@@ -153,28 +153,28 @@ public class StartTaskTimer : MonoBehaviour {
 			}
 			if(PlayerPrefs.GetString("task","P")=="P")
 			{
-				if (numb == 1) 
+				if (paintNumber == 1) 
 			    {
 				for(int i=0; i<car.Length;i++)
 				{
 					 car[i].GetComponent<MeshRenderer>().material.color = Color.gray;
 				}
 				}
-				if (numb == 2) 
+				if (paintNumber == 2) 
 				{
 					for(int i=0; i<car.Length;i++)
 					{
 						car[i].GetComponent<MeshRenderer>().material.color = Color.blue;
 					}
 				}
-				if (numb == 3) 
+				if (paintNumber == 3) 
 				{
 					for(int i=0; i<car.Length;i++)
 					{
 						car[i].GetComponent<MeshRenderer>().material.color = Color.green;
 					}
 				}
-				if (numb == 4) 
+				if (paintNumber == 4) 
 				{
 					for(int i=0; i<car.Length;i++)
 					{
@@ -182,7 +182,7 @@ public class StartTaskTimer : MonoBehaviour {
 					}
 				}
 
-				if (numb == 5) 
+				if (paintNumber == 5) 
 				{
 					for(int i=0; i<car.Length;i++)
 					{
@@ -222,11 +222,9 @@ public class StartTaskTimer : MonoBehaviour {
 
 	void CheckPaint()
 	{
-		// This local shadows the number field. The float Range includes both ends, so intensity
-		// flickers between 0.8 and 1.5.
-		float number = Random.Range(0.8f,1.5f);
+		// The float Range includes both ends, so intensity flickers between 0.8 and 1.5.
 		PaintLight.SetActive(true);
-		PaintLight.GetComponent<Light>().intensity = number;
+		PaintLight.GetComponent<Light>().intensity = Random.Range(0.8f,1.5f);
 	}
 			
 }
