@@ -74,7 +74,7 @@ public class LevelOrganizer : MonoBehaviour {
 		ingameClicks.checks[0].SetActive(true);
 		
 		ingameClicks.TaskStatus.SetActive(true);
-		StartCoroutine("waitMehtod");
+		StartCoroutine("WaitMethod");
 		startTaskTimer.number = 0;
 		startTaskTimer.TaskSlider.fillAmount = 0;
 		taskWorkingPanel.SetActive(false);
@@ -110,7 +110,7 @@ public class LevelOrganizer : MonoBehaviour {
 		Secondplayer.SetActive(false);
 	}
 
-	IEnumerator waitMehtod()
+	IEnumerator WaitMethod()
 	{
 		
 		yield return new WaitForSeconds(0.5f);
