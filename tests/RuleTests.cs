@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-// The rules that the jobs rest on.
+// The rules that the game's features rest on.
 public class RuleTests
 {
 	[Fact]

@@ -7,8 +7,8 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-// One test a job of the design, through the scenes as the player builds them.
-public class JobTests
+// One test for each thing the game does, through the scenes as the player builds them.
+public class FeatureTests
 {
 	const string AdMob = "[ad] AdMob interstitial YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID", Chartboost = "[ad] Chartboost interstitial Default", UnityAds = "[ad] Unity Ads video";
 
