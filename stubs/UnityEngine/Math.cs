@@ -35,8 +35,7 @@ namespace UnityEngine
 
         public static Quaternion Euler(float x, float y, float z)
         {
-            const float rad = (float)(Math.PI / 180);
-            return From(N.Quaternion.CreateFromYawPitchRoll(y * rad, x * rad, z * rad));
+            return From(N.Quaternion.CreateFromYawPitchRoll(y * Mathf.Deg2Rad, x * Mathf.Deg2Rad, z * Mathf.Deg2Rad));
         }
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
 
